@@ -157,6 +157,7 @@ namespace WindowsFormsApplication2
                 if (!File.Exists(_driverProcess.StartInfo.FileName))
                 {
                     MessageBox.Show("Test driver " + _driverProcess.StartInfo.FileName + " cannot be run because it dot not exists (failed compilation?)", "Test Driver Compilation Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    _driverProcess = null; // never started, so finally must not read its streams
                     return false;
                 }
 
@@ -237,8 +238,8 @@ namespace WindowsFormsApplication2
                     _callingForm.debug_textbox.AppendText(_gnatProcess.StandardError.ReadToEnd());
                     _gnatProcess.Close();
                 }
-                // _driverProcess is non-null only after compilation succeeded. If the File.Exists
-                // check failed, it was never started, and reading its streams would throw.
+                // _driverProcess is non-null only once compilation succeeded and the driver
+                // exists, so its streams can be read.
                 if (_driverProcess != null)
                 {
                     _callingForm.debug_textbox.AppendText(_driverProcess.StandardOutput.ReadToEnd());
