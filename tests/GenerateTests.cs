@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using Xunit;
 
@@ -33,7 +34,7 @@ namespace WindowsFormsApplication2.Tests
         }
 
         [Fact]
-        public void GenerateForASubprogramTheParserDidNotListShowsErrorTest()
+        public void GenerateForASubprogramTheParserDidNotListOrWithoutTheGeneratorShowsAnError()
         {
             string folder = Gui.NewCalcFolder();
             using (mainForm form = Gui.OpenAndParse(folder))
@@ -41,6 +42,9 @@ namespace WindowsFormsApplication2.Tests
                 File.Delete(Path.Combine(folder, "calc.subprograms"));
                 form.subprogramsListView.Items[1].Selected = true;
                 Assert.Contains("Tests Generator Error: error test Error code:5.", Gui.Run(form.generateButton.PerformClick));
+
+                mainForm.InstallPath = folder;   // no generator here
+                Assert.Contains("Tests Generator Exception: Exception raised during tests generator:" + Environment.NewLine, Gui.Run(form.generateButton.PerformClick));
             }
         }
     }

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -44,6 +45,9 @@ namespace WindowsFormsApplication2.Tests
                 form.OpenAdaFile(Path.Combine(folder, "notes.txt"));
                 Assert.Contains("Parser Error: Cannot find input file notes .ads or .adb . Error code:13.", Gui.Run(form.parseButton.PerformClick));
                 Assert.Empty(Listed(form));
+
+                mainForm.InstallPath = folder;   // no parser here
+                Assert.Contains("Parser Exception: Exception raised during parsing:" + Environment.NewLine, Gui.Run(form.parseButton.PerformClick));
             }
         }
     }

@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
@@ -24,7 +25,7 @@ namespace WindowsFormsApplication2.Tests
         }
 
         [Fact]
-        public void ADriverThatDoesNotCompileOrWasNotNamedExeIsNotRun()
+        public void ADriverThatDoesNotCompileOrWasNotNamedExeOrCannotStartIsNotRun()
         {
             string folder = Gui.NewCalcFolder();
             File.WriteAllText(Path.Combine(folder, "bad.adb"), "procedure Bad is\nbegin\n   null\nend Bad;\n");
@@ -38,6 +39,14 @@ namespace WindowsFormsApplication2.Tests
 
                 mainForm.state.DefaultDriverGnatmakeSwitches = "";
                 Assert.Contains("Test Driver Compilation Error: Test driver good.exe cannot be run because it dot not exists (failed compilation?)",
+                    Gui.Run(() => form.CompileAndRunTestDriver(Path.Combine(folder, "good.adb"))));
+
+                File.WriteAllText(Path.Combine(folder, "good.exe"), "not a program");
+                Assert.Contains("Test Driver Compilation Exception: Exception raised during compilation of the test driver:" + Environment.NewLine,
+                    Gui.Run(() => form.CompileAndRunTestDriver(Path.Combine(folder, "good.adb"))));
+
+                mainForm.state.GnatmakeExe = Path.Combine(folder, "gnatmake");   // no gnatmake here
+                Assert.Contains("Test Driver Compilation Exception: Exception raised during compilation of the test driver:" + Environment.NewLine,
                     Gui.Run(() => form.CompileAndRunTestDriver(Path.Combine(folder, "good.adb"))));
             }
         }

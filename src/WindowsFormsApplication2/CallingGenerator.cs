@@ -118,12 +118,13 @@ namespace WindowsFormsApplication2
 
 
 
+            bool started = false; // stays false when Start throws, for a missing generator
             try
             {
 
                 // The reader threads start only after Start, because they touch StandardOutput and
                 // StandardError, which exist only once the process runs.
-                generatorProcess.Start();
+                started = generatorProcess.Start();
 
                 // second level debug only, start the thread to read output
                 readOutputGeneratorProcessThread.Start();
@@ -159,15 +160,17 @@ namespace WindowsFormsApplication2
             finally
             {
                 // The readers are stopped before the remaining output is read here, so the two
-                // never read the same stream at once. Join waits for each abort to finish.
-                readOutputGeneratorProcessThread.Abort();
-                readOutputGeneratorProcessThread.Join();
-                readErrorGeneratorProcessThread.Abort();
-                readErrorGeneratorProcessThread.Join();
-                // If Start itself threw, these reads and Close run on a process that never
-                // started.
-                this.callingForm.debug_textbox.AppendText(generatorProcess.StandardOutput.ReadToEnd());
-                this.callingForm.debug_textbox.AppendText(generatorProcess.StandardError.ReadToEnd());
+                // never read the same stream at once. Join waits for each abort to finish. If
+                // Start itself threw, there are no readers and no streams.
+                if (started)
+                {
+                    readOutputGeneratorProcessThread.Abort();
+                    readOutputGeneratorProcessThread.Join();
+                    readErrorGeneratorProcessThread.Abort();
+                    readErrorGeneratorProcessThread.Join();
+                    this.callingForm.debug_textbox.AppendText(generatorProcess.StandardOutput.ReadToEnd());
+                    this.callingForm.debug_textbox.AppendText(generatorProcess.StandardError.ReadToEnd());
+                }
                 generatorProcess.Close();
 
             } // end try catch finally, run generator

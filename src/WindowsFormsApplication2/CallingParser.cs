@@ -78,9 +78,10 @@ namespace WindowsFormsApplication2
 
 
 
+            bool started = false; // stays false when Start throws, for a missing parser
             try
             {
-                parserProcess.Start();
+                started = parserProcess.Start();
 
                 // second level debug only, start the thread to read output
                 readOutputParserProcessThread.Start();
@@ -116,13 +117,16 @@ namespace WindowsFormsApplication2
             finally
             {
                 // The readers are aborted and joined before the final ReadToEnd so the streams
-                // have a single consumer.
-                readOutputParserProcessThread.Abort();
-                readOutputParserProcessThread.Join();
-                readErrorParserProcessThread.Abort();
-                readErrorParserProcessThread.Join();
-                _callingForm.debug_textbox.AppendText(parserProcess.StandardOutput.ReadToEnd());
-                _callingForm.debug_textbox.AppendText(parserProcess.StandardError.ReadToEnd());
+                // have a single consumer. If Start threw, there are neither readers nor streams.
+                if (started)
+                {
+                    readOutputParserProcessThread.Abort();
+                    readOutputParserProcessThread.Join();
+                    readErrorParserProcessThread.Abort();
+                    readErrorParserProcessThread.Join();
+                    _callingForm.debug_textbox.AppendText(parserProcess.StandardOutput.ReadToEnd());
+                    _callingForm.debug_textbox.AppendText(parserProcess.StandardError.ReadToEnd());
+                }
                 parserProcess.Close();
 
                 // only delete this file if the parser failed

@@ -90,6 +90,8 @@ namespace WindowsFormsApplication2
             // PATH is saved before the try so finally can always restore it, even if an exception
             // occurs.
             string pathOld = Environment.GetEnvironmentVariable("PATH");
+            bool gnatStarted = false;   // each stays false until its Start succeeds
+            bool driverStarted = false;
             try
             {
                 // add the gnat bin directory to our path so that gnatmake can find its tools
@@ -100,7 +102,7 @@ namespace WindowsFormsApplication2
                 // set the environment
                 Environment.SetEnvironmentVariable("PATH", goodEnv);
 
-                _gnatProcess.Start();
+                gnatStarted = _gnatProcess.Start();
 
                 // second level debug only, start the thread to read output
                 _readOutputGnatProcessThread.Start();
@@ -157,7 +159,6 @@ namespace WindowsFormsApplication2
                 if (!File.Exists(_driverProcess.StartInfo.FileName))
                 {
                     MessageBox.Show("Test driver " + _driverProcess.StartInfo.FileName + " cannot be run because it dot not exists (failed compilation?)", "Test Driver Compilation Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    _driverProcess = null; // never started, so finally must not read its streams
                     return false;
                 }
 
@@ -172,7 +173,7 @@ namespace WindowsFormsApplication2
                 // The same handler closes the same dialog for the driver run.
                 _driverProcess.Exited += new EventHandler(processEnded);
 
-                _driverProcess.Start();
+                driverStarted = _driverProcess.Start();
 
                 // second level debug only, start the thread to read output
                 _readOutputDriverProcessThread.Start();
@@ -230,17 +231,14 @@ namespace WindowsFormsApplication2
                     _readErrorDriverProcessThread.Abort();
                     _readErrorDriverProcessThread.Join();
                 }
-                // After a normal exit this branch is skipped, so Close is not called on the gnat
-                // process.
-                if (!_gnatProcess.HasExited)
+                // A process that Start could not launch has no streams to read or close.
+                if (gnatStarted)
                 {
                     _callingForm.debug_textbox.AppendText(_gnatProcess.StandardOutput.ReadToEnd());
                     _callingForm.debug_textbox.AppendText(_gnatProcess.StandardError.ReadToEnd());
                     _gnatProcess.Close();
                 }
-                // _driverProcess is non-null only once compilation succeeded and the driver
-                // exists, so its streams can be read.
-                if (_driverProcess != null)
+                if (driverStarted)
                 {
                     _callingForm.debug_textbox.AppendText(_driverProcess.StandardOutput.ReadToEnd());
                     _callingForm.debug_textbox.AppendText(_driverProcess.StandardError.ReadToEnd());
