@@ -172,6 +172,7 @@ namespace WindowsFormsApplication2
                     this.callingForm.debug_textbox.AppendText(generatorProcess.StandardError.ReadToEnd());
                 }
                 generatorProcess.Close();
+                winStop.Dispose();
 
             } // end try catch finally, run generator
         } // end method

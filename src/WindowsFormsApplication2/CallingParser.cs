@@ -101,8 +101,10 @@ namespace WindowsFormsApplication2
                     result = (parserProcess.ExitCode == 0);
                     if (!result)
                     {
-                        // Stderr is read here while the reader threads may still be running, so
-                        // the two can compete for the same lines.
+                        // The stderr reader is stopped first, so the two never compete for the
+                        // same lines.
+                        readErrorParserProcessThread.Abort();
+                        readErrorParserProcessThread.Join();
                         _callingForm.debug_textbox.AppendText(parserProcess.StandardError.ReadToEnd());
                         DisplayError();
                     }
@@ -128,6 +130,7 @@ namespace WindowsFormsApplication2
                     _callingForm.debug_textbox.AppendText(parserProcess.StandardError.ReadToEnd());
                 }
                 parserProcess.Close();
+                winStop.Dispose();
 
                 // only delete this file if the parser failed
                 String parserSubprogramsFilename = _fileName + ".subprograms";

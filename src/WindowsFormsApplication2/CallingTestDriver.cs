@@ -124,6 +124,11 @@ namespace WindowsFormsApplication2
                     result = (_gnatProcess.ExitCode == 0);
                     if (!result)
                     {
+                        // The readers are stopped first, so the two never compete for the same lines.
+                        _readOutputGnatProcessThread.Abort();
+                        _readOutputGnatProcessThread.Join();
+                        _readErrorGnatProcessThread.Abort();
+                        _readErrorGnatProcessThread.Join();
                         _callingForm.debug_textbox.AppendText(_gnatProcess.StandardError.ReadToEnd());
                         _callingForm.debug_textbox.AppendText(_gnatProcess.StandardOutput.ReadToEnd()); // residual
 
@@ -131,7 +136,7 @@ namespace WindowsFormsApplication2
                         _callingForm.debug_textbox.AppendText("CallingGenerator was "
                             + _gnatProcess.StartInfo.FileName + _gnatProcess.StartInfo.Arguments);
 
-                        DisplayError();
+                        DisplayError(_gnatProcess);
 
                         return false;
                     }
@@ -192,9 +197,7 @@ namespace WindowsFormsApplication2
                     result = (_driverProcess.ExitCode == 0);
                     if (!result)
                     {
-                        // DisplayError reports gnatmake's exit code, which is 0 here, not the
-                        // driver's exit code.
-                        DisplayError();
+                        DisplayError(_driverProcess);
                         return false;
                     }
                 }
@@ -244,6 +247,7 @@ namespace WindowsFormsApplication2
                     _callingForm.debug_textbox.AppendText(_driverProcess.StandardError.ReadToEnd());
                     _driverProcess.Close();
                 }
+                _winStop.Dispose();
 
             } // end try catch finally, run driver
         } // end method
@@ -383,18 +387,18 @@ namespace WindowsFormsApplication2
         }   // end ReadErrorDriver
 
         /// <summary>
-        /// Always reports gnatmake's exit code with the generic "Unknown error." text, whichever
-        /// step failed.
+        /// Reports the exit code of the step that failed, gnatmake or the driver, with the generic
+        /// "Unknown error." text.
         /// </summary>
-        private void DisplayError()
+        private void DisplayError(Process failedProcess)
         {
             try
             {
                 string errorMessage = "no message";
-                int x = _gnatProcess.ExitCode;
+                int x = failedProcess.ExitCode;
 
                 errorMessage = "Unknown error.";
-                MessageBox.Show(_callingForm, errorMessage + " Error code:" + _gnatProcess.ExitCode.ToString() + ".", "Test Driver Compilation Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(_callingForm, errorMessage + " Error code:" + failedProcess.ExitCode.ToString() + ".", "Test Driver Compilation Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (System.Exception exc)
             {// just to catch odd exceptions
