@@ -77,10 +77,9 @@ namespace WindowsFormsApplication2
             }
 
             // An unrecognised coverage level, or a null one, adds no -u switch at all.
-            string tempUnitThir = testingSwitches.coverageLevel;
-            if (tempUnitThir != null)
+            if (testingSwitches.coverageLevel != null)
             {
-                switch (tempUnitThir)
+                switch (testingSwitches.coverageLevel)
                 {
                     case "Subprogram Only":
                         generatorProcess.StartInfo.Arguments += " -uS";

@@ -244,9 +244,8 @@ namespace WindowsFormsApplication2
             try
             {
                 string errorMessage = "no message";
-                int x = parserProcess.ExitCode;
 
-                switch (x)
+                switch (parserProcess.ExitCode)
                 {
                     case 7: { errorMessage = "Wrong Ada version passed to parser."; break; }
                     case 8: { errorMessage = "Wrong call to parser"; break; }

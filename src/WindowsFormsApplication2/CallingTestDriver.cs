@@ -395,7 +395,6 @@ namespace WindowsFormsApplication2
             try
             {
                 string errorMessage = "no message";
-                int x = failedProcess.ExitCode;
 
                 errorMessage = "Unknown error.";
                 MessageBox.Show(_callingForm, errorMessage + " Error code:" + failedProcess.ExitCode.ToString() + ".", "Test Driver Compilation Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
