@@ -1,5 +1,4 @@
-namespace
-WindowsFormsApplication2
+namespace WindowsFormsApplication2
 {
   /// <summary>
   /// Name, line number and kind of a subprogram.
